@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class csTempleRun : MonoBehaviour {
+
+	// Set by checkTrigger while the runner is in a trigger zone.
+	public bool playerAutoRun;
+}

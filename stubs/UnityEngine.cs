@@ -118,7 +118,7 @@ namespace UnityEngine {
 	}
 
 	public static class Time {
-		// Set by the start each frame.
+		// deltaTime and time are set by the start each frame.
 		public static float deltaTime, time, timeScale = 1;
 	}
 

@@ -147,10 +147,10 @@ public class mainMenu : MonoBehaviour {
 		
 		Rect windowrect = new Rect(width / 5.5f, height / 3.79f, width / 1.56f, height / 4.35f);
 		
-		float rectButX = windowrect.width/2;
-		float rectButY = windowrect.height/ 3f;
-		float rectButotherX= windowrect.width / 2- rectButX/2;
-		float rectButotherY= windowrect.height/2-rectButY/2;
+		float middleButtonWidth = windowrect.width/2;
+		float middleButtonHeight = windowrect.height/ 3f;
+		float middleButtonX= windowrect.width / 2- middleButtonWidth/2;
+		float middleButtonY= windowrect.height/2-middleButtonHeight/2;
 		
 		float yesButtonWidth = windowrect.width/2;
 		float yesButtonHeight = windowrect.height /3.5f;
@@ -162,7 +162,7 @@ public class mainMenu : MonoBehaviour {
 		float noButtonX = windowrect.width-noButtonWidth-2;
 		float noButtonY = windowrect.height-noButtonHeight-2;
 		
-		if(GUI.Button(new Rect(rectButotherX, rectButotherY, rectButX, rectButY), string.Empty, emptyStyle)){
+		if(GUI.Button(new Rect(middleButtonX, middleButtonY, middleButtonWidth, middleButtonHeight), string.Empty, emptyStyle)){
 				ChartBoostAndroid.showInterstitial (null);
 		}
 		

@@ -27,8 +27,6 @@ public class locations_selector : MonoBehaviour {
 		float width= Screen.width;
 		float height = Screen.height;
 		 
- 
-		Rect windowrect = new Rect(width / 5.5f, height / 3.79f, width / 1.56f, height / 4.35f);
         // stage one
 		if (GUI.Button(new Rect(width / 3.8f , height/10, width/2, height/3), string.Empty, emptyStyle1))
 		{

@@ -46,8 +46,7 @@ public class checkTrigger : MonoBehaviour {
 			
 			// Only the first entry while armed recolours the scene and changes tiles. Auto-run is
 			// set on every entry.
-			if (!disabled
-			)
+			if (!disabled)
 			{
 				RenderSettings.fogColor = FogColor;
 				GameObject.Find("Main Camera").GetComponent<Camera>().backgroundColor = FogColor;
